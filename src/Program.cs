@@ -7,7 +7,7 @@ using MHSX2.Tag;
 
 namespace MHSX2
 {
-	static class Program
+	public static class Program
 	{
 		/// <summary>
 		/// アプリケーションのメイン エントリ ポイントです。
