@@ -152,16 +152,12 @@ namespace MHSX2 {
 			comboNameUpper.Items.AddRange(PartsRange.ToArray());
 			comboAbirityLower.Items.AddRange(PartsRange.ToArray());
 			comboAbirityUpper.Items.AddRange(PartsRange.ToArray());
-			comboTagLower.Items.AddRange(PartsRange.ToArray());
-			comboTagUpper.Items.AddRange(PartsRange.ToArray());
 			comboTypeLower.SelectedIndex = 0;
 			comboTypeUpper.SelectedIndex = comboTypeUpper.Items.Count - 1;
 			comboNameLower.SelectedIndex = 0;
 			comboNameUpper.SelectedIndex = comboNameUpper.Items.Count - 1;
 			comboAbirityLower.SelectedIndex = 0;
 			comboAbirityUpper.SelectedIndex = comboAbirityUpper.Items.Count - 1;
-			comboTagLower.SelectedIndex = 0;
-			comboTagUpper.SelectedIndex = comboTagUpper.Items.Count - 1;
 
 			// radioType is checked in the designer before its CheckedChanged handler is attached,
 			// so no event sets the panels. This call applies the initial enablement.

@@ -217,6 +217,7 @@ namespace MHSX2
 			item.Tag = condition;
 
 			this.listView1.Items.Add(item);
+			this.ChangeButtonEnabled();
 		}
 
 		/// <summary>
@@ -501,6 +502,7 @@ namespace MHSX2
 			var addedItem = (ListViewItem)item.Clone();
 			this.listView1.Items.Insert(index, addedItem);
 			this.listView1.Items.Remove(item);
+			this.listView1.InsertionMark.Index = -1;
 
 			// 選択状態&フォーカスを移動
 			addedItem.Selected = true;

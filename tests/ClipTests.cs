@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using MHSX2.Clip;
 using MHSX2.Clip.Ferias;
@@ -9,7 +8,7 @@ namespace MHSX2.Tests
 {
     public class ClipTests
     {
-        static readonly BaseData Data = Program.LoadData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
+        static readonly BaseData Data = FormHelper.Data;
 
         const string Sample =
             "ｶﾌ：攻撃ｶﾌS 防御ｶﾌS\r\n" +
