@@ -80,15 +80,14 @@ namespace MHSX2.Tests
                 Assert.Equal(new[] { "0", "1", "2", "3", "4", "5" }, Items(dlg, "comboTagUpper"));
                 Assert.Equal(8, Items(dlg, "comboTeniSkillUpper").Length);
 
-                Get<ComboBox>(dlg, "comboTypeUpper").SelectedItem = "2";
-                Get<ComboBox>(dlg, "comboTypeLower").SelectedItem = "4";
-                Assert.Equal(new[] { "0", "1", "2" }, Items(dlg, "comboTypeLower"));
-                Assert.Equal("0", Get<ComboBox>(dlg, "comboTypeLower").Text);
+                Get<ComboBox>(dlg, "comboTypeLower").SelectedItem = "3";
+                Assert.Equal(new[] { "3", "4", "5" }, Items(dlg, "comboTypeUpper"));
+                Assert.Equal("5", Get<ComboBox>(dlg, "comboTypeUpper").Text);
 
-                Get<ComboBox>(dlg, "comboTypeLower").SelectedItem = "1";
-                Get<ComboBox>(dlg, "comboTypeUpper").SelectedItem = "2";
-                Assert.Equal(new[] { "1", "2" }, Items(dlg, "comboTypeUpper"));
-                Assert.Equal(new[] { "0", "1", "2" }, Items(dlg, "comboTypeLower"));
+                Get<ComboBox>(dlg, "comboTypeUpper").SelectedItem = "4";
+                Assert.Equal(new[] { "0", "1", "2", "3", "4" }, Items(dlg, "comboTypeLower"));
+                Assert.Equal("3", Get<ComboBox>(dlg, "comboTypeLower").Text);
+                Assert.Equal(new[] { 3, 4 }, new[] { dlg.Condition.Lower, dlg.Condition.Upper });
             }
         }
 

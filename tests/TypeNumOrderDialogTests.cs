@@ -47,6 +47,19 @@ namespace MHSX2.Tests
                 Click(dlg, "buttonRemoveCondition");
                 Assert.Equal(new EquipSetCondition[] { a, b, clone }, dlg.Conditions);
 
+                // Adding below the selected last row makes it movable down.
+                list.Items[2].Selected = true;
+                OnNextDialog<EditEquipSetConditionDialog>(edit => {
+                    Get<RadioButton>(edit, "radioName").Checked = true;
+                    Get<TextBox>(edit, "textName").Text = "レザーヘルム";
+                    Get<ComboBox>(edit, "comboNameLower").SelectedItem = "2";
+                    Click(edit, "buttonAdd");
+                });
+                Click(dlg, "buttonAddCondition");
+                Assert.Equal("装備名：レザーヘルム", dlg.Conditions[3].Description);
+                Assert.Equal("2～5個", dlg.Conditions[3].fuga);
+                Assert.True(Get<Button>(dlg, "buttonMoveDownCondition").Enabled);
+
                 Click(dlg, "buttonUnselectAll");
                 Assert.All(dlg.Conditions, cond => Assert.False(cond.Enabled));
 
