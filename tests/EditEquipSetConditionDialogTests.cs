@@ -95,7 +95,7 @@ namespace MHSX2.Tests
         public void RefusesAnUnboundedCountAndAnEmptyName() {
             using (var dlg = Open()) {
                 var ex = Assert.Throws<Exception>(() => Call(dlg, "ValidateCondition"));
-                Assert.Equal("個数を選んでください。0個以上・最大個数以下では絞り込めません。", ex.Message);
+                Assert.Equal("個数の下限か上限を選んでください。", ex.Message);
 
                 Get<RadioButton>(dlg, "radioName").Checked = true;
                 Get<ComboBox>(dlg, "comboNameLower").SelectedItem = "1";

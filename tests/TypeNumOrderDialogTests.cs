@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static MHSX2.Tests.FormHelper;
@@ -65,6 +66,47 @@ namespace MHSX2.Tests
 
                 Click(dlg, "button_OK");
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void ADoubleClickDoesNotToggleACheck() {
+            using (var dlg = new TypeNumOrderDialog(Data, new Settings())) {
+                dlg.Conditions = new List<EquipSetCondition> { Type(1, "SP") };
+                dlg.Show();
+                var list = Get<ListView>(dlg, "listView1");
+                var item = list.Items[0];
+
+                Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+                item.Checked = false;
+                Assert.True(item.Checked);
+
+                item.Checked = false;
+                Assert.False(item.Checked);
+                Assert.False(dlg.Conditions[0].Enabled);
+            }
+        }
+
+        [Fact]
+        public void DropsADraggedRowAtTheInsertionMark() {
+            var a = Type(1, "SP");
+            var b = Type(2, "HC");
+            var c = Type(3, "G級");
+            using (var dlg = new TypeNumOrderDialog(Data, new Settings())) {
+                dlg.Conditions = new List<EquipSetCondition> { a, b, c };
+                dlg.Show();
+                var list = Get<ListView>(dlg, "listView1");
+                list.InsertionMark.Index = 1;
+                list.InsertionMark.AppearsAfterItem = true;
+
+                Call(list, "OnDragDrop", new DragEventArgs(new DataObject(list.Items[0]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+
+                Assert.Equal(new EquipSetCondition[] { b, a, c }, dlg.Conditions);
+                Assert.True(list.Items[1].Selected);
+                Assert.Equal(-1, list.InsertionMark.Index);
+                // The moved row's count column belongs to the row, so that it is drawn.
+                var owner = typeof(ListViewItem.ListViewSubItem).GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Same(list.Items[1], owner.GetValue(list.Items[1].SubItems[1]));
             }
         }
 
