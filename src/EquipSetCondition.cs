@@ -65,11 +65,11 @@ namespace MHSX2
 
 		/// <summary>
 		/// 一つの装備が両方の条件に数えられることがないか調べる。
-		/// 同じ種類で名前が一つも重ならないときだけ素である。
+		/// 種類が同じでも違っても、名前が一つも重ならないときだけ素である。
 		/// </summary>
 		public bool IsDisjoint(EquipSetCondition other)
 		{
-			return this.GetType() == other.GetType() && !this.Names.Intersect(other.Names).Any();
+			return !this.Names.Intersect(other.Names).Any();
 		}
 	}
 

@@ -137,9 +137,13 @@ namespace MHSX2.Tests
                 Assert.Equal("下限の合計が5個を超える条件があります。\n・種類：SP(3～5個)\n・種類：HC・G級(3～5個)", ex.Message);
                 Assert.Throws<Exception>(() => validate(new EquipSetCondition[] { Teni(4, "剛撃"), Teni(4, "一閃") }));
 
-                // One piece can count for both when a name is shared, or when the kinds differ.
+                // Kinds that share no name are summed together: 4 + 4 pieces cannot fit in seven.
+                ex = Assert.Throws<Exception>(() => validate(new EquipSetCondition[] { Type(4, "SP"), new SenyuSkillCondition("見切り", 4, 5) }));
+                Assert.Equal("下限の合計が7個を超える条件があります。\n・種類：SP(4～5個)\n・遷悠スキル：見切り(4～5個)", ex.Message);
+
+                // One piece can count for both when a name is shared, whatever the kinds.
                 validate(new[] { Type(3, "SP"), Type(3, "SP", "HC") });
-                validate(new EquipSetCondition[] { Type(3, "SP"), Teni(3, "剛撃"), new SenyuSkillCondition("剛撃", 3, 5) });
+                validate(new EquipSetCondition[] { Teni(4, "剛撃"), new SenyuSkillCondition("剛撃", 4, 5) });
             }
         }
 
