@@ -59,6 +59,15 @@ namespace MHSX2.Tests
         }
 
         [Fact]
+        public void ReadsALevelWithoutDecorationsAndAMissingLevelAsOne() {
+            var text = Sample.Replace("ﾚｻﾞｰﾍﾙﾑ Lv9 - ｽﾀﾐﾅ珠 攻撃珠 ●", "ﾚｻﾞｰﾍﾙﾑ").Replace("ｽﾁｰﾙﾒｲﾙ Lv2 - 攻撃珠", "ｽﾁｰﾙﾒｲﾙ Lv3");
+            var set = FeriasTextClip.FromString(Data, text).EquipSet;
+
+            Assert.Equal(new[] { 1, 5, 0 }, new[] { set[EquipKind.Head].Level, set[EquipKind.Head].Def, set[EquipKind.Head].Slot });
+            Assert.Equal(new[] { 3, 20, 3 }, new[] { set[EquipKind.Body].Level, set[EquipKind.Body].Def, set[EquipKind.Body].Slot });
+        }
+
+        [Fact]
         public void RefusesMixedJobsAndMixedSexes() {
             var jobs = Sample.Replace("ﾚｻﾞｰﾍﾙﾑ", "ﾊﾝﾀｰｷｬｯﾌﾟ");
             Assert.Equal("職種が入り乱れてます", Assert.Throws<InvalidClipException>(() => FeriasTextClip.FromString(Data, jobs)).Message);

@@ -190,9 +190,10 @@ namespace MHSX2.Clip.Ferias
                     }
 
 
-                    // Caps the clipped level at the piece's highest level. Level is 1-based while
-                    // LevelList is 0-based: Lv7 on a five-level piece becomes 5 and reads index 4.
-                    int level = Math.Min(data.Level, equip.LevelList.Count);
+                    // Caps the clipped level at the piece's highest level, and reads a missing level
+                    // (0) as 1. Level is 1-based while LevelList is 0-based: Lv7 on a five-level
+                    // piece becomes 5 and reads index 4.
+                    int level = Math.Max(1, Math.Min(data.Level, equip.LevelList.Count));
 
                     result[kind].EquipData = equip;
                     result[kind].Level = level;
@@ -310,8 +311,8 @@ namespace MHSX2.Clip.Ferias
                 int level = 0;
                 // Layout is name, "LvN", one ignored word, then decorations from index 3 on.
                 // Example: "X Lv7 Y A ●" gives name X, level 7, decorations [A] and UsageSlot 2.
-                // With two or fewer words, or an unparsable level, Level stays 0.
-                if (words.Length > 2){
+                // With only a name, or an unparsable level, Level stays 0.
+                if (words.Length > 1){
                     Int32.TryParse(words[1].Replace("Lv",""), out level);
                 }
                 result.Name = FeliasConverter.ConvertEquipmentName(words[0]);
