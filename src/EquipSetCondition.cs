@@ -58,7 +58,7 @@ namespace MHSX2
 		}
 
 		/// <summary>個数の範囲</summary>
-		public virtual string fuga
+		public virtual string CountRange
 		{
 			get { return this.Lower + "～" + this.Upper + "個"; }
 		}
@@ -201,7 +201,7 @@ namespace MHSX2
 			get { return new[] { Extensions.EnumExtensions.ToDisplayName(this.ElementType) }; }
 		}
 
-		public override string fuga
+		public override string CountRange
 		{
 			get { return this.Lower + "以上"; }
 		}

@@ -59,7 +59,7 @@ namespace MHSX2
 				foreach (var condition in value)
 				{
 					var item = new ListViewItem(condition.Description);
-					item.SubItems.Add(condition.fuga);
+					item.SubItems.Add(condition.CountRange);
 					item.Checked = condition.Enabled;
 					item.Tag = condition;
 
@@ -212,7 +212,7 @@ namespace MHSX2
 				return;
 
 			var item = new ListViewItem(condition.Description);
-			item.SubItems.Add(condition.fuga);
+			item.SubItems.Add(condition.CountRange);
 			item.Checked = condition.Enabled;
 			item.Tag = condition;
 
@@ -235,7 +235,7 @@ namespace MHSX2
 				return;
 
 			item.Text = edited.Description;
-			item.SubItems[1].Text = edited.fuga;
+			item.SubItems[1].Text = edited.CountRange;
 			item.Checked = edited.Enabled;
 			// The tag is replaced with whatever the edit dialog returned.
 			item.Tag = edited;
@@ -258,7 +258,7 @@ namespace MHSX2
 				return;
 
 			var addedItem = new ListViewItem(added.Description);
-			addedItem.SubItems.Add(added.fuga);
+			addedItem.SubItems.Add(added.CountRange);
 			addedItem.Checked = added.Enabled;
 			addedItem.Tag = added;
 
@@ -553,7 +553,7 @@ namespace MHSX2
 
 			Func<IEnumerable<EquipSetCondition>, int, string> makeErrorMessage = (conds, count) =>
 				{
-					var targets = conds.Select((cond) => "・" + cond.Description + "(" + cond.fuga + ")").ToArray();
+					var targets = conds.Select((cond) => "・" + cond.Description + "(" + cond.CountRange + ")").ToArray();
 					return string.Format(FormatResouce.LowerOutOfBoundsMessage, count, string.Join("\n", targets));
 				};
 

@@ -58,7 +58,7 @@ namespace MHSX2.Tests
                 });
                 Click(dlg, "buttonAddCondition");
                 Assert.Equal("装備名：レザーヘルム", dlg.Conditions[3].Description);
-                Assert.Equal("2～5個", dlg.Conditions[3].fuga);
+                Assert.Equal("2～5個", dlg.Conditions[3].CountRange);
                 Assert.True(Get<Button>(dlg, "buttonMoveDownCondition").Enabled);
 
                 Click(dlg, "buttonUnselectAll");
