@@ -299,7 +299,7 @@ namespace MHSX2.Clip.Ferias
                 result.Name = "";
 
                 for (int i = 0; i < words.Length; i++) {
-                    if (words[i] != "●") result.Jewels.Add(FeliasConverter.ConvertJewelName(words[i]));
+                    if (words[i] != "●") result.Jewels.Add(FeriasConverter.ConvertJewelName(words[i]));
                     result.UsageSlot++;
                 }
 
@@ -315,12 +315,12 @@ namespace MHSX2.Clip.Ferias
                 if (words.Length > 1){
                     Int32.TryParse(words[1].Replace("Lv",""), out level);
                 }
-                result.Name = FeliasConverter.ConvertEquipmentName(words[0]);
+                result.Name = FeriasConverter.ConvertEquipmentName(words[0]);
                 result.Level = level;
 
                 //mod修正で入ったパターンに対応するように
                 for (int i = 3; i < words.Length; i++) {
-                    if (words[i] != "●") result.Jewels.Add(FeliasConverter.ConvertJewelName(words[i]));
+                    if (words[i] != "●") result.Jewels.Add(FeriasConverter.ConvertJewelName(words[i]));
                     result.UsageSlot++;
                 }
 
@@ -333,7 +333,7 @@ namespace MHSX2.Clip.Ferias
                 result.Name = "";
 
                 for (int i = 0; i < words.Length; i++) {
-                    if (words[i] != "●") result.SkillCuffs.Add(FeliasConverter.ConvertSkillCuffName(words[i]));
+                    if (words[i] != "●") result.SkillCuffs.Add(FeriasConverter.ConvertSkillCuffName(words[i]));
                     result.UsageSlot++;
                 }
 

@@ -6,7 +6,7 @@ namespace MHSX2.Clip.Ferias
     /// <summary>
     /// フェリアスのテキストの名前(半角カナ)をデータの名前(全角カナ)にする
     /// </summary>
-    public static class FeliasConverter
+    public static class FeriasConverter
     {
         public static string ConvertJewelName(string name) {
             return ToWideKana(name);
