@@ -17,7 +17,7 @@ namespace MHSX2
         /// <summary>装飾品(名前から)</summary>
         public Dictionary<string, JewelryData> JewelryDataMap { get; private set; }
         /// <summary>スキルカフ(名前から)</summary>
-        public Dictionary<string, SkillCuffData> SkillCaffDataMap { get; private set; }
+        public Dictionary<string, SkillCuffData> SkillCuffDataMap { get; private set; }
         /// <summary>プーギー服(名前から)</summary>
         public Dictionary<string, ClothesData> ClothesDataMap { get; private set; }
 
@@ -38,7 +38,7 @@ namespace MHSX2
 
             result.JewelryDataMap = ReadRecords(Path.Combine(dir, "jewels.txt"))
                 .ToDictionary(r => r[0], r => new JewelryData(r[0]));
-            result.SkillCaffDataMap = ReadRecords(Path.Combine(dir, "cuffs.txt"))
+            result.SkillCuffDataMap = ReadRecords(Path.Combine(dir, "cuffs.txt"))
                 .ToDictionary(r => r[0], r => new SkillCuffData(r[0], ParseEnum<SkillCuffSeriesType>(r[1])));
             result.ClothesDataMap = ReadRecords(Path.Combine(dir, "clothes.txt"))
                 .ToDictionary(r => r[0], r => new ClothesData(r[0], ParseEnum<SkillCuffSeriesType>(r[1]), int.Parse(r[2])));

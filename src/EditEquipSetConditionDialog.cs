@@ -73,7 +73,7 @@ namespace MHSX2 {
 					comboSenyuSkillUpper.SelectedIndex = comboSenyuSkillUpper.Items.Count - 1;
 				}
 				else {
-					// ChengeCondition only enables the checked kind's panel, and this radio can no
+					// ChangeCondition only enables the checked kind's panel, and this radio can no
 					// longer be checked. So the panel stays off, and the empty combos are never
 					// read.
 					radioSenyuSkill.Enabled = false;
@@ -161,7 +161,7 @@ namespace MHSX2 {
 
 			// radioType is checked in the designer before its CheckedChanged handler is attached,
 			// so no event sets the panels. This call applies the initial enablement.
-			this.ChengeCondition();
+			this.ChangeCondition();
 		}
 
 		/// <summary>
@@ -316,11 +316,11 @@ namespace MHSX2 {
 			// CheckedChanged fires on both the radio losing the check and the one gaining it. Only
 			// the gaining one updates the panels.
 			if (radio != null && radio.Checked) {
-				this.ChengeCondition();
+				this.ChangeCondition();
 			}
 		}
 
-		void ChengeCondition() {
+		void ChangeCondition() {
 			if (this.radioType.Checked) {
 				this.panel1.Enabled = true;
 				this.panel2.Enabled = false;
@@ -442,15 +442,15 @@ namespace MHSX2 {
 			}
 		}
 
-		bool supressSelectedIndexChanged = false;
+		bool suppressSelectedIndexChanged = false;
 		/// <summary>
 		/// Rebuilds the paired upper combo so it lists only values at or above the chosen lower.
 		/// Clearing and reselecting the upper combo raises its own change events. The flag stops
 		/// comboUpper_SelectedIndexChanged from rebuilding this list in turn.
 		/// </summary>
 		void comboLower_SelectedIndexChanged(object sender, EventArgs e) {
-			if (supressSelectedIndexChanged) return;
-			supressSelectedIndexChanged = true;
+			if (suppressSelectedIndexChanged) return;
+			suppressSelectedIndexChanged = true;
 
 			ComboBox comboLower = null;
 			ComboBox comboUpper = null;
@@ -494,7 +494,7 @@ namespace MHSX2 {
 			// and "5", "2" is missing, and upper becomes "4".
 			comboUpper.SelectedIndex = this.FindStringExact(comboUpper, upper);
 
-			supressSelectedIndexChanged = false;
+			suppressSelectedIndexChanged = false;
 		}
 
 		/// <summary>
@@ -504,8 +504,8 @@ namespace MHSX2 {
 		/// the list becomes "0" to "3" and lower becomes "0".
 		/// </summary>
 		void comboUpper_SelectedIndexChanged(object sender, EventArgs e) {
-			if (supressSelectedIndexChanged) return;
-			supressSelectedIndexChanged = true;
+			if (suppressSelectedIndexChanged) return;
+			suppressSelectedIndexChanged = true;
 
 			ComboBox comboLower = null;
 			ComboBox comboUpper = null;
@@ -545,7 +545,7 @@ namespace MHSX2 {
 			}
 			comboLower.SelectedIndex = this.FindStringExact(comboLower, lower);
 
-			supressSelectedIndexChanged = false;
+			suppressSelectedIndexChanged = false;
 		}
 
 		protected override void Dispose(bool disposing) {

@@ -38,7 +38,7 @@ namespace MHSX2
 		{
 			try
 			{
-				this.ShowClip(FeriasTextClip.FromClipbord(this.baseData));
+				this.ShowClip(FeriasTextClip.FromClipboard(this.baseData));
 			}
 			catch (Exception ex)
 			{

@@ -454,14 +454,14 @@ namespace MHSX2
 
 		private void listView1_DragOver(object sender, DragEventArgs e)
 		{
-			var mosPos = this.listView1.PointToClient(new Point(e.X, e.Y));
-			var index = this.listView1.InsertionMark.NearestIndex(mosPos);
+			var mousePos = this.listView1.PointToClient(new Point(e.X, e.Y));
+			var index = this.listView1.InsertionMark.NearestIndex(mousePos);
 			if (index > -1)
 			{
 				Rectangle itemBounds = this.listView1.GetItemRect(index);
 				// The mark goes after the item when the pointer is in its lower half. With Top 20
 				// and Height 16, any Y above 28 places it after.
-				if (mosPos.Y > itemBounds.Top + (itemBounds.Height / 2))
+				if (mousePos.Y > itemBounds.Top + (itemBounds.Height / 2))
 				{
 					this.listView1.InsertionMark.AppearsAfterItem = true;
 				}
@@ -554,7 +554,7 @@ namespace MHSX2
 			Func<IEnumerable<EquipSetCondition>, int, string> makeErrorMessage = (conds, count) =>
 				{
 					var targets = conds.Select((cond) => "・" + cond.Description + "(" + cond.CountRange + ")").ToArray();
-					return string.Format(FormatResouce.LowerOutOfBoundsMessage, count, string.Join("\n", targets));
+					return string.Format(FormatResource.LowerOutOfBoundsMessage, count, string.Join("\n", targets));
 				};
 
 			Action<Func<EquipSetCondition, bool>, int> check = (pred, count) =>
@@ -577,7 +577,7 @@ namespace MHSX2
 			check((cond) => cond is SenyuSkillCondition, 6);
 			check((cond) => cond is TeniSkillCondition, 7);
 		}
-		private static class FormatResouce
+		private static class FormatResource
 		{
 			public static string LowerOutOfBoundsMessage
 			{

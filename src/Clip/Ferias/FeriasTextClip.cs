@@ -58,7 +58,7 @@ namespace MHSX2.Clip.Ferias
             return clipObj;
         }
 
-        public static EquipmentClip FromClipbord(BaseData basedata) {
+        public static EquipmentClip FromClipboard(BaseData basedata) {
             // GetText returns an empty string when the clipboard holds no text, and validate then
             // rejects it.
             string clip = Clipboard.GetText();
@@ -98,9 +98,9 @@ namespace MHSX2.Clip.Ferias
                 if (data.Kind == KINDS[0]) {
                     List<SkillCuffData> cuffList = new List<SkillCuffData>();
                     foreach (string cuffName in data.SkillCuffs) {
-                        if (basedata.SkillCaffDataMap.ContainsKey(cuffName)) {
+                        if (basedata.SkillCuffDataMap.ContainsKey(cuffName)) {
                             //存在する装備ならインスタンスを持ってくる
-                            SkillCuffData cuff = basedata.SkillCaffDataMap[cuffName];
+                            SkillCuffData cuff = basedata.SkillCuffDataMap[cuffName];
                             cuffList.Add(cuff);
                         } else {
                             //存在しない装備だった場合はエラー
