@@ -68,10 +68,10 @@ namespace MHSX2.Clip.Ferias
 
         private static void validate(string[] lines) {
             //データが足りないぞ
-            if (lines.Length < 7) throw new ClipFormatException("フォーマットが多分違います");
+            if (lines.Length < LINE_HEADER.Length) throw new ClipFormatException("フォーマットが多分違います");
 
             // Only the first seven lines are checked, and any later lines are ignored.
-            for (int i = 0; i < 7; i++) {
+            for (int i = 0; i < LINE_HEADER.Length; i++) {
                 if (!lines[i].StartsWith(LINE_HEADER[i])) {
                     throw new ClipFormatException("フォーマットが多分違います");
                 }
@@ -81,7 +81,7 @@ namespace MHSX2.Clip.Ferias
 
         private static List<Data> CreateDataList(string[] lines) {
             List<Data> result = new List<Data>();
-            for (int i = 0; i < 7; i++) {
+            for (int i = 0; i < LINE_HEADER.Length; i++) {
                 string lineString = lines[i].Substring(LINE_HEADER[i].Length);
                 result.Add(Data.CreateData(KINDS[i], lineString));
             }
@@ -219,7 +219,7 @@ namespace MHSX2.Clip.Ferias
 
         private static Sex CreateSex(EquipSet eset) {
             Sex result = new Sex(SexType.COMON);
-            for (EquipKind kind = EquipKind.Head; (int)kind <= 5; kind++) {
+            for (EquipKind kind = EquipKind.Head; kind <= EquipKind.Leg; kind++) {
                 EquipmentData e = eset[kind].EquipData;
                 if (e != null) {
                     // The first piece with a specific sex fixes the result, and every later piece
@@ -238,7 +238,7 @@ namespace MHSX2.Clip.Ferias
 
         private static Job CreateJob(EquipSet eset) {
             Job result = new Job(JobType.COMON);
-            for (EquipKind kind = EquipKind.Head; (int)kind <= 5; kind++) {
+            for (EquipKind kind = EquipKind.Head; kind <= EquipKind.Leg; kind++) {
                 EquipmentData e = eset[kind].EquipData;
                 if (e != null) {
                     // Same rule as for sex. The first specific job wins, and any other specific
